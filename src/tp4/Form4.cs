@@ -348,6 +348,9 @@ namespace tp4 {
 			AllQualCount = _AllQualCount;
 			AllQual = _AllQual;
 			Mass = _Mass;
+			// A new cut starts with no quality selected.
+			SelQual = new string[141];
+			SelQualCount = 0;
 			for(i = 0; i < _AllQualCount; i++) {
 				QualCB.Items.Add(_AllQual[i]);
 			}
@@ -356,7 +359,7 @@ namespace tp4 {
 				CutComboBox.Items.Add(AllCuts[i]);
 			}
 
-			// The grid starts disabled and no shown code enables it.
+			// The grid starts disabled; Go enables it.
 			NewCutDGrid.Enabled = false;
 
 			NewCutDGrid.AllowUserToDeleteRows = false;
@@ -392,8 +395,8 @@ namespace tp4 {
 			NewCutDGrid.Columns[CurCol + 1].SortMode = DataGridViewColumnSortMode.NotSortable;
 
 			string SelQualTemp = QualCB.SelectedItem.ToString();
-			// SelQual and SelQualCount are static, so they keep their values across instances of
-			// this form and are never reset here. SelQual holds at most 141 names.
+			// SelQual and SelQualCount are static; the constructor resets them for each new cut.
+			// SelQual holds at most 141 names.
 			SelQual[SelQualCount++] = SelQualTemp;
 			int k = 0;
 			int j = 0;
@@ -466,10 +469,14 @@ namespace tp4 {
 			// already have a row 0. Units are stored by row order, so ParaUnit[i] must stay in
 			// line with grid row i.
 			DataGridViewRow newRow = (DataGridViewRow)NewCutDGrid.Rows[0].Clone();
-			newRow.Cells[1].Value = ParaTB.Text.ToString();
+			// Mono's Clone copies the values too, so they are cleared as on Windows.
+			foreach(DataGridViewCell cell in newRow.Cells) {
+				cell.Value = null;
+			}
+			newRow.Cells[2].Value = ParaTB.Text.ToString();
 			NewCutDGrid.Rows.Add(newRow);
-			// paraUnitCount starts at 0, so units added here fill ParaUnit from index 0, not after
-			// the rows already in the grid.
+			// Go sets paraUnitCount to the fetched cut's parameter count, so the unit lands at the
+			// new row's index.
 			ParaUnit[paraUnitCount++] = UnitTB.Text;
 		}
 
@@ -482,10 +489,9 @@ namespace tp4 {
 
 			for(int i = 0; i < Rows; i++) {
 				DataGridViewCheckBoxCell chkCell1 = (DataGridViewCheckBoxCell)NewCutDGrid.Rows[i].Cells[0];
-				// This compares object references. It holds only when Value is the same boxed
-				// object as TrueValue, not merely equal to true. The later loops compare the text
-				// "True" instead.
-				if(chkCell1.Value == chkCell1.TrueValue) {
+				// The text "True" is compared, as in the later loops: the grid may store a fresh
+				// boxed bool rather than the TrueValue object.
+				if(Convert.ToString(chkCell1.Value) == "True") {
 					OneOrMoreParaSelected++;
 					for(int j = 2; j < Cols; j++) {
 						// Each limit column from index 2 onward must be non-blank for every
@@ -575,11 +581,10 @@ namespace tp4 {
 					NewCut.AppendLine();
 				}
 			}
-			// Removes the last four characters. After a written Optimize entry these are the "\\ "
-			// and the line break, so the last entry loses its continuation mark. If no entry was
-			// written, it cuts into the Optimize header line instead.
-			int l = NewCut.Length - 4;
-			NewCut.Remove(l, 4);
+			// Removes the last continuation and its line break: after a written Optimize entry the
+			// "\\ ", else the " \\" of the Optimize header line.
+			int l = NewCut.Length - (2 + Environment.NewLine.Length);
+			NewCut.Remove(l, 2 + Environment.NewLine.Length);
 			NewCut.AppendLine();
 			NewCut.AppendLine();
 			NewCut.AppendLine("     Mass:   0.00  100000 \\");
@@ -683,6 +688,39 @@ namespace tp4 {
 		}
 
 		private void CutComboBox_SelectedIndexChanged(object sender, EventArgs e) {
+		}
+
+		/// <summary>
+		/// Go: fetches the picked cut, one grid row per parameter, to build the new cut on.
+		/// </summary>
+		private void GoCutBtn_Click(object sender, EventArgs e) {
+			if(CutComboBox.SelectedIndex < 0) {
+				return;
+			}
+			Cut cut = new Cut(fname, CutStartPtr[CutComboBox.SelectedIndex]);
+			Quality = cut.Quality;
+			qualCount = cut.qualCount;
+			Parameters = cut.Parameters;
+			ParaUnit = cut.ParaUnit;
+			paraCount = paraUnitCount = cut.paraCount;
+			Mass = cut.Mass;
+			OP = cut.OP;
+			OP_count = cut.OP_count;
+
+			NewCutDGrid.Columns.Add("Parameter", "Parameter");
+			for(i = 0; i < paraCount; i++) {
+				NewCutDGrid.Rows.Add(false, false, Parameters[i]);
+			}
+			NewCutDGrid.Enabled = true;
+			QualCB.Enabled = true;
+			ParaLabel.Visible = ParaTB.Visible = ParaAddBtn.Visible = UnitTB.Visible = UnitLabel.Visible = true;
+			ParaTB.Enabled = ParaAddBtn.Enabled = UnitTB.Enabled = true;
+			int top = ParaTB.Bottom + 6;
+			NewCutDGrid.Height -= top - NewCutDGrid.Top;
+			NewCutDGrid.Top = top;
+			// Create Cut inserts the new cut after the fetched one, so the pick stays.
+			GoBtn.Enabled = false;
+			CutComboBox.Enabled = false;
 		}
 	}
 }
