@@ -152,8 +152,8 @@ namespace tp4
                 FileLabel.Visible = true;
                 FileLabel.Text = "";
                 // A cancelled dialog leaves FileName empty, since it was cleared before
-                // ShowDialog; a path without a backslash is treated as no selection.
-                if (!FileDialog.FileName.Contains("\\"))
+                // ShowDialog; a path without a directory separator is treated as no selection.
+                if (!FileDialog.FileName.Contains(Path.DirectorySeparatorChar.ToString()))
                 {
                     FileLabel.Text += "No File Selected !!";
                     ProceedBtn.Enabled = false;
@@ -304,8 +304,12 @@ namespace tp4
             // The help PDF is expected next to the executable and opens with the system's default
             // handler.
             string Path = Application.StartupPath;
-            Path += "\\Appraise Editor Utility.pdf";
-            System.Diagnostics.Process.Start(Path);
+            Path += System.IO.Path.DirectorySeparatorChar + "Appraise Editor Utility.pdf";
+            // Mono starts a document only if it is executable, so on Linux the desktop opens it.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                System.Diagnostics.Process.Start("xdg-open", "\"" + Path + "\"");
+            else
+                System.Diagnostics.Process.Start(Path);
         }
     }//End of class Form5
 }//End of namespace
