@@ -182,7 +182,9 @@ namespace tp4
         private void FxDGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             // This keeps SelMass in step with edits, and the row index matches SelPara and Bnd.
-            SelMass[FxDGrid.CurrentCell.RowIndex] = FxDGrid.CurrentCell.Value.ToString();
+            // The changed cell is read, not the current one: Mono also raises this while the
+            // constructor adds the rows, when there may be no current cell.
+            SelMass[e.RowIndex] = FxDGrid[e.ColumnIndex, e.RowIndex].Value.ToString();
 
         }
 

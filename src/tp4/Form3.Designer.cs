@@ -9,6 +9,7 @@ namespace tp4
     {
         private System.ComponentModel.IContainer components = null;
 	    private Label CutNameLabel;
+        private Button OKButton;
 
         protected override void Dispose(bool disposing)
         {
@@ -29,6 +30,7 @@ namespace tp4
         {
             this.AllDGrid = new System.Windows.Forms.DataGridView();
             this.CutNameLabel = new System.Windows.Forms.Label();
+            this.OKButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.AllDGrid)).BeginInit();
             this.SuspendLayout();
             // 
@@ -56,6 +58,16 @@ namespace tp4
             this.CutNameLabel.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             this.CutNameLabel.Click += new System.EventHandler(this.CutNameLabel_Click);
             // 
+            // OKButton
+            // 
+            this.OKButton.Location = new System.Drawing.Point(430, 551);
+            this.OKButton.Name = "OKButton";
+            this.OKButton.Size = new System.Drawing.Size(75, 27);
+            this.OKButton.TabIndex = 2;
+            this.OKButton.Text = "OK";
+            this.OKButton.UseVisualStyleBackColor = true;
+            this.OKButton.Click += new System.EventHandler(this.OKButton_Click);
+            // 
             // Form3
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
@@ -64,6 +76,7 @@ namespace tp4
             this.AutoSize = true;
             this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
             this.ClientSize = new System.Drawing.Size(936, 558);
+            this.Controls.Add(this.OKButton);
             this.Controls.Add(this.CutNameLabel);
             this.Controls.Add(this.AllDGrid);
             this.Font = new System.Drawing.Font("Consolas", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

@@ -4,10 +4,15 @@ using System.Windows.Forms;
 
 namespace tp4
 {
-    partial class Form5
+    partial class Form1
     {
         private System.ComponentModel.IContainer components = null;
         private ToolTip HeaderToolTip;
+        private ComboBox AP_Select, CutListComboBox;
+        private Button QualButton2, CutButton3, SaveButton, FixButton, DisButton4, RefreshDGrid, CalcMaster;
+        private DataGridView QualView, DGrid;
+        private Label Header, HeaderValues, CutNameLabel;
+        private PictureBox MainFig;
 
         protected override void Dispose(bool disposing)
         {
@@ -43,6 +48,7 @@ namespace tp4
             this.CutNameLabel = new System.Windows.Forms.Label();
             this.CalcMaster = new System.Windows.Forms.Button();
             this.MainFig = new System.Windows.Forms.PictureBox();
+            this.components = new System.ComponentModel.Container();
             this.HeaderToolTip = new System.Windows.Forms.ToolTip(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.QualView)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGrid)).BeginInit();
@@ -241,6 +247,8 @@ namespace tp4
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "APSelector-TOOL by Calteto";
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form5_MouseMove);
+            this.Load += new System.EventHandler(this.Form5_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form5_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.QualView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.MainFig)).EndInit();
