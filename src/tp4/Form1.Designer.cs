@@ -152,6 +152,7 @@ namespace tp4
             this.Header.Size = new System.Drawing.Size(953, 47);
             this.Header.TabIndex = 15;
             this.Header.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            this.Header.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Header_MouseMove);
             // 
             // HeaderValues
             // 

@@ -128,6 +128,14 @@ namespace tp4
             HeaderToolTip.SetToolTip(this.MainFig, ttip);
         }
 
+        /* The Header label lies over the figure's header band, so a move over it
+           counts as one over the figure, and the label shows the same tip */
+        private void Header_MouseMove(object sender, MouseEventArgs e)
+        {
+            Form5_MouseMove(sender, new MouseEventArgs(e.Button, e.Clicks, e.X + Header.Left - MainFig.Left, e.Y + Header.Top - MainFig.Top, e.Delta));
+            HeaderToolTip.SetToolTip(Header, HeaderToolTip.GetToolTip(MainFig));
+        }
+
         private void Form5_FormClosing(object sender, FormClosingEventArgs e)
         {
         }

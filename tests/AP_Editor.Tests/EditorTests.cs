@@ -59,8 +59,12 @@ namespace AP_Editor.Tests
         public void HeaderTooltipNamesTheColumnUnderThePointer()
         {
             Form1 editor = Ui.OpenEditor(Ui.Sample());
-            Ui.Call(editor, "Form5_MouseMove", null, new MouseEventArgs(MouseButtons.None, 0, 500, 80, 0));
-            Assert.Equal("MATNR", ((ToolTip)typeof(Form1).GetField("HeaderToolTip", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor)).GetToolTip(Ui.Find<PictureBox>(editor, "MainFig")));
+            Label header = Ui.Find<Label>(editor, "Header");
+            PictureBox figure = Ui.Find<PictureBox>(editor, "MainFig");
+            // The figure's point (500, 80) lies under the Header label.
+            Ui.Call(editor, "Header_MouseMove", header, new MouseEventArgs(MouseButtons.None, 0, 500 + figure.Left - header.Left, 80 + figure.Top - header.Top, 0));
+            var tip = (ToolTip)typeof(Form1).GetField("HeaderToolTip", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
+            Assert.Equal("MATNR", tip.GetToolTip(header));
             editor.Dispose();
         }
 
