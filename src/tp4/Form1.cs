@@ -317,15 +317,17 @@ namespace tp4
         private void QualButton2_Click(object sender, EventArgs e)
         {
             if (SelCut != null)
-                new Form3(SelCut.Mass, SelCut.Quality, SelCut.Parameters, CutNameLabel.Text, SelCut.paraCount).ShowDialog();
+                using (Form3 QualForm = new Form3(SelCut.Mass, SelCut.Quality, SelCut.Parameters, CutNameLabel.Text, SelCut.paraCount))
+                    QualForm.ShowDialog();
         }
 
         /* FIX: Form2 rewrites the cut's [fixedcut] block and sets apFlag, so the
            line indexes are read again */
         private void FixButton_Click(object sender, EventArgs e)
         {
-            new Form2(SelCut.Quality, SelCut.Parameters, SelCut.Mass, CutStartPtr[Array.IndexOf(AllCuts, CutNameLabel.Text)],
-                DGrid, QualIdx, CutNameLabel.Text, SelCut.ParaUnit, fixcutStartPtr, allFixCuts).ShowDialog();
+            using (Form2 FixForm = new Form2(SelCut.Quality, SelCut.Parameters, SelCut.Mass, CutStartPtr[Array.IndexOf(AllCuts, CutNameLabel.Text)],
+                DGrid, QualIdx, CutNameLabel.Text, SelCut.ParaUnit, fixcutStartPtr, allFixCuts))
+                FixForm.ShowDialog();
             if (Form2.apFlag)
             {
                 readCuts();
@@ -336,17 +338,20 @@ namespace tp4
         //SAVE: writes the working copy to a file that the user names
         private void SaveButton_Click(object sender, EventArgs e)
         {
-            SaveFileDialog SaveDialog = new SaveFileDialog();
-            SaveDialog.Filter = "Text|*.txt";
-            SaveDialog.InitialDirectory = DirPath;
-            if (SaveDialog.ShowDialog() == DialogResult.OK)
-                File.Copy(Form5.FilePath, SaveDialog.FileName, true);
+            using (SaveFileDialog SaveDialog = new SaveFileDialog())
+            {
+                SaveDialog.Filter = "Text|*.txt";
+                SaveDialog.InitialDirectory = DirPath;
+                if (SaveDialog.ShowDialog() == DialogResult.OK)
+                    File.Copy(Form5.FilePath, SaveDialog.FileName, true);
+            }
         }
 
         /* CAL MASTER: Form4 inserts a new cut into the working copy, which is then read again */
         private void CalcMaster_Click(object sender, EventArgs e)
         {
-            new Form4(AllQual, AllQualCount, AllCuts, cutCount, CutStartPtr, Form5.FilePath, SelCut?.Mass).ShowDialog();
+            using (Form4 NewCutForm = new Form4(AllQual, AllQualCount, AllCuts, cutCount, CutStartPtr, Form5.FilePath, SelCut?.Mass))
+                NewCutForm.ShowDialog();
             readCuts();
             listCuts();
         }
