@@ -59,7 +59,7 @@ namespace tp4
 
         public Form1()
         {
-            DirPath = Path.GetDirectoryName(Form5.FilePath);
+            DirPath = Path.GetDirectoryName(Path.GetFullPath(Form5.FilePath));
             // InitializeComponent runs removeComments first, so FilePath already names the
             // stripped copy when the controls are built.
             InitializeComponent();                          // Standard Form Initialization
@@ -239,6 +239,7 @@ namespace tp4
             FixButton.Visible = false;
             CutNameLabel.Text = "";
             CutListComboBox.Items.Clear();
+            CutListComboBox.Text = "Select Cut";
             for (int c = 0; c < cutCount; c++)
                 if (CutQual[c] != null && CutQual[c].Split().Contains((string)AP_Select.SelectedItem))
                     CutListComboBox.Items.Add(AllCuts[c]);
