@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -13,9 +14,22 @@ namespace AP_Editor.Tests
        dialogs and message boxes from a timer that runs inside their loops */
     static class Ui
     {
+        static readonly List<Timer> pending = new List<Timer>();
+        static Exception failure;
+
+        static Ui()
+        {
+            // An exception in a handler fails its test instead of opening Mono's error dialog.
+            Application.SetUnhandledExceptionMode(UnhandledExceptionMode.ThrowException);
+        }
+
         /* A fresh copy of the sample folder; returns its appraiser file */
         public static string Sample()
         {
+            // A failed test leaves no action waiting for the next one.
+            pending.ForEach(t => t.Stop());
+            pending.Clear();
+            failure = null;
             string dir = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
             Directory.CreateDirectory(dir);
             foreach (string f in Directory.GetFiles(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sample")))
@@ -31,6 +45,12 @@ namespace AP_Editor.Tests
         public static void Click(Control form, string name)
         {
             Find<Button>(form, name).PerformClick();
+            if (failure != null)
+            {
+                Exception e = failure;
+                failure = null;
+                throw new InvalidOperationException("An action on a dialog failed", e);
+            }
         }
 
         public static void Call(object o, string method, params object[] args)
@@ -38,18 +58,46 @@ namespace AP_Editor.Tests
             o.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(o, args);
         }
 
-        /* Acts on the first visible form whose type name or title is name, once it is open */
+        /* Acts on the first visible form whose type name or title is name, once it is open.
+           Every action closes its form: if the action fails, or the form does not open or is
+           still open five seconds later, the form in the way is closed and the Click that
+           opened it throws */
         public static void When(string name, Action<Form> act)
         {
+            Form acted = null;
+            bool busy = false, done = false;
+            int ticks = 0;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                Form f = Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && (x.GetType().Name == name || x.Text == name));
-                if (f == null)
+                if (busy)
                     return;
-                timer.Stop();
-                act(f);
+                acted = acted ?? Application.OpenForms.Cast<Form>().LastOrDefault(x => x.Visible && (x.GetType().Name == name || x.Text == name));
+                if (acted != null && !done)
+                {
+                    busy = done = true;
+                    ticks = 0;
+                    try
+                    {
+                        act(acted);
+                    }
+                    catch (Exception error)
+                    {
+                        failure = failure ?? error;
+                        acted.Close();
+                    }
+                    busy = false;
+                }
+                else if (done && !acted.Visible)
+                    timer.Stop();
+                else if (++ticks == 100)
+                {
+                    timer.Stop();
+                    failure = failure ?? new TimeoutException(name + (done ? " stayed open" : " did not open"));
+                    (acted ?? Application.OpenForms.Cast<Form>().Last(x => x.Visible)).Close();
+                }
             };
+            pending.Add(timer);
             timer.Start();
         }
 
