@@ -115,7 +115,11 @@ namespace tp4
 
             }//End of enlisting appraisers
 
+            FileReader.Close();
             AppraiserCombobox.Enabled = true;
+            // A file with no "Title:" line lists nothing, and Proceed stays off.
+            if (ApCount == 0)
+                return;
             // Closes the final appraiser's range at the last line count, as in B1_Click.
             ApEndPtr[ApCount - 1] = lineCount;
 
@@ -171,8 +175,8 @@ namespace tp4
                 lineCount = 0;
                 concatString = System.IO.File.ReadAllText(FilePath, Encoding.GetEncoding(1252));
 
-                //If the file doesn't contain the Keyword, then the appropriate MessageBox is shown
-                if (!concatString.Contains("[Appraiser]"))
+                //If the file doesn't contain the Keywords, then the appropriate MessageBox is shown
+                if (!concatString.Contains("[Appraiser]") || !concatString.Contains("Title:"))
                 {
                     MessageBox.Show("The file which you have selected is not according to the appropriate format of an Aprraiser file,\nPlease select the file with an appropriate format.", "Improper File Format", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     continue;
@@ -255,12 +259,12 @@ namespace tp4
 
             }//End of enlisting appraisers
 
-            // The last appraiser has no following header, so its end is the total line count. With
-            // no "Title:" line ApCount is 0 and this indexes -1.
+            FileReader.Close();
+            // The last appraiser has no following header, so its end is the total line count. The
+            // format check above lets only a file with a "Title:" line through, so ApCount is at
+            // least 1 and a title is listed.
             AppraiserCombobox.Enabled = true;
             ApEndPtr[ApCount - 1] = lineCount;
-            // Selecting index 0 needs at least one listed title; an empty combo box makes this
-            // throw.
             AppraiserCombobox.SelectedIndex = 0;
         }
 

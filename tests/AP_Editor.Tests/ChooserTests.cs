@@ -16,13 +16,22 @@ namespace AP_Editor.Tests
             Assert.Equal(new[] { "North", "South" }, Ui.Find<ComboBox>(chooser, "AppraiserCombobox").Items.Cast<string>());
             Assert.True(Ui.Find<Button>(chooser, "ProceedBtn").Enabled);
             chooser.Dispose();
+
+            // A file without a title lists nothing and cannot be proceeded with.
+            string untitled = Path.Combine(Path.GetDirectoryName(Ui.Sample()), "untitled.txt");
+            File.WriteAllText(untitled, "[Appraiser]\n    [cut]\n    [end]\n");
+            chooser = new Form5(untitled, false);
+            Assert.Empty(Ui.Find<ComboBox>(chooser, "AppraiserCombobox").Items);
+            Assert.False(Ui.Find<Button>(chooser, "ProceedBtn").Enabled);
+            chooser.Dispose();
         }
 
         [Fact]
         public void SelectFileHandlesCancelAnImproperFileAndAGoodFile()
         {
-            string good = Ui.Sample(), bad = Path.Combine(Path.GetDirectoryName(good), "plain.txt");
+            string good = Ui.Sample(), bad = Path.Combine(Path.GetDirectoryName(good), "plain.txt"), untitled = Path.Combine(Path.GetDirectoryName(good), "untitled.txt");
             File.WriteAllText(bad, "no appraiser here");
+            File.WriteAllText(untitled, "[Appraiser]\n    [cut]\n    [end]\n");
             Form5 chooser = new Form5();
             chooser.Show();
 
@@ -31,19 +40,29 @@ namespace AP_Editor.Tests
             Assert.Equal("No File Selected !!", Ui.Find<Label>(chooser, "FileLabel").Text);
             Assert.False(Ui.Find<Button>(chooser, "ProceedBtn").Enabled);
 
-            string title = null;
+            string title = null, untitledTitle = null;
             Ui.When("Open", d =>
             {
                 Ui.When("MessageBoxForm", box =>
                 {
                     title = box.Text;
-                    Ui.When("Open", d2 => Ui.Choose(d2, good));
+                    Ui.When("Open", d2 =>
+                    {
+                        Ui.When("MessageBoxForm", box2 =>
+                        {
+                            untitledTitle = box2.Text;
+                            Ui.When("Open", d3 => Ui.Choose(d3, good));
+                            box2.Close();
+                        });
+                        Ui.Choose(d2, untitled);
+                    });
                     box.Close();
                 });
                 Ui.Choose(d, bad);
             });
             Ui.Click(chooser, "B1");
             Assert.Equal("Improper File Format", title);
+            Assert.Equal("Improper File Format", untitledTitle);
             Assert.Equal(new[] { "North", "South" }, Ui.Find<ComboBox>(chooser, "AppraiserCombobox").Items.Cast<string>());
             chooser.Dispose();
         }
