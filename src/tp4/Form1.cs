@@ -94,7 +94,7 @@ namespace tp4
             13.NUM_LOSL
             14.VALID_DATE_FROM
          */
-            if ((e.Y <= 92 && e.Y >= 72) && (e.X <= 670 && e.X >= 480))
+            if ((e.Y <= 92 && e.Y >= 72) && (e.X <= 1080 && e.X >= 480))
             {
                 if (e.X <= 625 && e.X >= 545)
                 {

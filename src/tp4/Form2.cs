@@ -29,10 +29,10 @@ namespace tp4
 
         public DataGridView _DGrid;
         /// <summary>
-        /// This is static, so every open Form2 shares it. Row j holds the lower and upper limit of
-        /// the j-th ticked parameter under the chosen grade, matching FxDGrid row j.
+        /// Each Form2 has its own. Row j holds the lower and upper limit of the j-th ticked
+        /// parameter under the chosen grade, matching FxDGrid row j.
         /// </summary>
-        public static double[,] Bnd = new double[141, 2];
+        public double[,] Bnd = new double[1141, 2];
         /// <summary>
         /// It is set by FxCommit_Click, and nothing in this form clears it.
         /// </summary>
@@ -146,8 +146,7 @@ namespace tp4
             }
             while (line.Contains("[end]") == false);
             ;
-            // AppendLine adds Environment.NewLine, so Replace finds this block only if the file
-            // uses the same line endings, and every identical occurrence is replaced.
+            // AppendLine adds Environment.NewLine, as the working copy does at every line end.
             _oldStr = sb2.ToString();
 
             sb.AppendLine("    [fixedcut]");
@@ -169,7 +168,10 @@ namespace tp4
             // Reading and writing both use code page 1252, so characters outside ASCII come back
             // unchanged.
             string text = File.ReadAllText(fname, Encoding.GetEncoding(1252));
-            text = text.Replace(Convert.ToString(_oldStr), Convert.ToString(_newStr));
+            // Only the chosen cut's block is replaced, looked for from its first line on; an
+            // identical block elsewhere, e.g. in another appraiser, is left alone.
+            int at = text.IndexOf(_oldStr, string.Concat(File.ReadLines(fname, Encoding.GetEncoding(1252)).Take(_fixcutStartPtr[Array.IndexOf(_allFixCuts, _SelCutName)]).Select(l => l + Environment.NewLine)).Length, StringComparison.Ordinal);
+            text = text.Remove(at, _oldStr.Length).Insert(at, Convert.ToString(_newStr));
             File.WriteAllText(fname, text, Encoding.GetEncoding(1252));
             
             MessageBox.Show("Done !");

@@ -349,7 +349,7 @@ namespace tp4 {
 			AllQual = _AllQual;
 			Mass = _Mass;
 			// A new cut starts with no quality selected.
-			SelQual = new string[141];
+			SelQual = new string[_AllQualCount];
 			SelQualCount = 0;
 			for(i = 0; i < _AllQualCount; i++) {
 				QualCB.Items.Add(_AllQual[i]);
@@ -396,7 +396,7 @@ namespace tp4 {
 
 			string SelQualTemp = QualCB.SelectedItem.ToString();
 			// SelQual and SelQualCount are static; the constructor resets them for each new cut.
-			// SelQual holds at most 141 names.
+			// SelQual holds every quality of QUALITY.TXT, each of which can be added once.
 			SelQual[SelQualCount++] = SelQualTemp;
 			int k = 0;
 			int j = 0;
@@ -429,9 +429,9 @@ namespace tp4 {
 		}
 
 		private void NewCutDGrid_CellValidating(object sender, DataGridViewCellValidatingEventArgs e) {
-			// The Select and FixedCut check box columns, and blank cells, are always accepted. Any
-			// other cell must parse as a double.
-			if(e.ColumnIndex == 0 || string.IsNullOrWhiteSpace(e.FormattedValue.ToString()) || e.ColumnIndex == 1) {
+			// The Select and FixedCut check box columns, the Parameter name column, and blank cells,
+			// are always accepted. Any other cell must parse as a double.
+			if(e.ColumnIndex == 0 || string.IsNullOrWhiteSpace(e.FormattedValue.ToString()) || e.ColumnIndex == 1 || e.ColumnIndex == 2) {
 				e.Cancel = false;
 				return;
 			}
@@ -665,10 +665,11 @@ namespace tp4 {
 
 			string contents = File.ReadAllText(fname, Encoding.GetEncoding(1252));
 			// The new cut is placed by replacing the exact text of the chosen cut with that text
-			// followed by the new cut. Every copy of that block anywhere in the file gets the new
-			// cut after it, and if the text read does not match the file exactly, nothing is
-			// inserted.
-			contents = contents.Replace(ContentFromFile, ContentsOfFileToWrite);
+			// followed by the new cut. The text is looked for from the chosen cut's first line on,
+			// as the working copy ends every line with Environment.NewLine, so a copy of that block
+			// elsewhere, e.g. in another appraiser, is left alone.
+			int At = contents.IndexOf(ContentFromFile, string.Concat(File.ReadLines(fname, Encoding.GetEncoding(1252)).Take(CutStartPtr[CutComboBox.SelectedIndex]).Select(x => x + Environment.NewLine)).Length, StringComparison.Ordinal);
+			contents = contents.Remove(At, ContentFromFile.Length).Insert(At, ContentsOfFileToWrite);
 			// The file is read and written as code page 1252, so characters outside that page are
 			// not kept.
 			File.WriteAllText(fname, contents, Encoding.GetEncoding(1252));

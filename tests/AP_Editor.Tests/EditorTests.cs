@@ -65,6 +65,8 @@ namespace AP_Editor.Tests
             Ui.Call(editor, "Header_MouseMove", header, new MouseEventArgs(MouseButtons.None, 0, 500 + figure.Left - header.Left, 80 + figure.Top - header.Top, 0));
             var tip = (ToolTip)typeof(Form1).GetField("HeaderToolTip", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
             Assert.Equal("MATNR", tip.GetToolTip(header));
+            Ui.Call(editor, "Header_MouseMove", header, new MouseEventArgs(MouseButtons.None, 0, 700 + figure.Left - header.Left, 80 + figure.Top - header.Top, 0));
+            Assert.Equal("NUM_CHAR", tip.GetToolTip(header));
             editor.Dispose();
         }
 
@@ -222,12 +224,50 @@ namespace AP_Editor.Tests
                 Ui.Click(f, "GoBtn");
                 Ui.Find<ComboBox>(f, "QualCB").SelectedItem = "Q1";
                 Ui.Click(f, "QualAddBtn");
-                Ui.Find<DataGridView>(f, "NewCutDGrid")[0, 1].Value = true;
-                Ui.When("MessageBoxForm", box => box.Close());
+                DataGridView grid = Ui.Find<DataGridView>(f, "NewCutDGrid");
+                grid[0, 1].Value = true;
+                string nameRefused = null;
+                Ui.When("MessageBoxForm", box => { nameRefused = box.Text; box.Close(); });
+                // A parameter's name is typed into its cell.
+                grid.CurrentCell = grid[2, 1];
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Ferrite";
+                grid.EndEdit();
+                Assert.Null(nameRefused);
                 Ui.Click(f, "CreateCutBtn");
             });
             Ui.Click(editor, "CalcMaster");
-            Assert.Contains("        Name:       CutM" + nl + "        Quality:    Q1 " + nl, File.ReadAllText(Form5.FilePath));
+            Assert.Contains("        Name:       CutM" + nl + "        Quality:    Q1 " + nl + "        Parameters: Ferrite ", File.ReadAllText(Form5.FilePath));
+            editor.Dispose();
+        }
+
+        [Fact]
+        public void FixAndCalMasterTakeMoreThan141ParametersAndQualities()
+        {
+            string file = Ui.Sample();
+            var numbers = Enumerable.Range(0, 142);
+            File.WriteAllText(file, "[Appraiser]\n    Title: Big\n    [cut]\n        Name:       CutBig\n        Quality:    Q1\n        Parameters: "
+                + string.Join(" \\\n", numbers.Select(n => "P" + n + " (%)")) + "\n     Mass:   0.00  100000 \\\n            "
+                + string.Join(" ", numbers.Select(n => n + " " + (n + 10))) + "\n    [end]\n    [fixedcut]\n        Name: CutBig\n    [end]\n");
+            File.AppendAllLines(Path.Combine(Path.GetDirectoryName(file), "QUALITY.TXT"), numbers.Skip(3).Select(n => "Q" + (n + 1)));
+            Form1 editor = Ui.OpenEditor(file);
+            Ui.Select(editor, "Q1", "CutBig");
+            Ui.Click(editor, "DisButton4");
+            int rows = 0, columns = 0;
+            Ui.When("Form2", f => { rows = Ui.Find<DataGridView>(f, "FxDGrid").RowCount; f.Close(); });
+            Ui.Click(editor, "FixButton");
+            Assert.Equal(142, rows);
+            Ui.When("Form4", f =>
+            {
+                Ui.Find<ComboBox>(f, "CutComboBox").SelectedItem = "CutBig";
+                Ui.Click(f, "GoBtn");
+                for (ComboBox qualities = Ui.Find<ComboBox>(f, "QualCB"); qualities.Items.Count > 0; Ui.Click(f, "QualAddBtn"))
+                    qualities.SelectedIndex = 0;
+                columns = Ui.Find<DataGridView>(f, "NewCutDGrid").ColumnCount;
+                f.Close();
+            });
+            Ui.Click(editor, "CalcMaster");
+            Assert.Equal(3 + 2 * 142, columns);
             editor.Dispose();
         }
 
