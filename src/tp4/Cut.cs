@@ -35,6 +35,13 @@ namespace tp4
             }
         }
 
+        /*  Where line n of the working copy begins; the copy ends every line
+            with Environment.NewLine */
+        public static int LineOffset(string fname, int n)
+        {
+            return File.ReadLines(fname, Encoding.GetEncoding(1252)).Take(n).Sum(l => l.Length + Environment.NewLine.Length);
+        }
+
         private void readLine(List<string> ts)
         {
             int i;

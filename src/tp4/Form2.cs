@@ -170,7 +170,7 @@ namespace tp4
             string text = File.ReadAllText(fname, Encoding.GetEncoding(1252));
             // Only the chosen cut's block is replaced, looked for from its first line on; an
             // identical block elsewhere, e.g. in another appraiser, is left alone.
-            int at = text.IndexOf(_oldStr, string.Concat(File.ReadLines(fname, Encoding.GetEncoding(1252)).Take(_fixcutStartPtr[Array.IndexOf(_allFixCuts, _SelCutName)]).Select(l => l + Environment.NewLine)).Length, StringComparison.Ordinal);
+            int at = text.IndexOf(_oldStr, Cut.LineOffset(fname, _fixcutStartPtr[Array.IndexOf(_allFixCuts, _SelCutName)]), StringComparison.Ordinal);
             text = text.Remove(at, _oldStr.Length).Insert(at, Convert.ToString(_newStr));
             File.WriteAllText(fname, text, Encoding.GetEncoding(1252));
             

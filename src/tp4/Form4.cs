@@ -666,9 +666,8 @@ namespace tp4 {
 			string contents = File.ReadAllText(fname, Encoding.GetEncoding(1252));
 			// The new cut is placed by replacing the exact text of the chosen cut with that text
 			// followed by the new cut. The text is looked for from the chosen cut's first line on,
-			// as the working copy ends every line with Environment.NewLine, so a copy of that block
-			// elsewhere, e.g. in another appraiser, is left alone.
-			int At = contents.IndexOf(ContentFromFile, string.Concat(File.ReadLines(fname, Encoding.GetEncoding(1252)).Take(CutStartPtr[CutComboBox.SelectedIndex]).Select(x => x + Environment.NewLine)).Length, StringComparison.Ordinal);
+			// so a copy of that block elsewhere, e.g. in another appraiser, is left alone.
+			int At = contents.IndexOf(ContentFromFile, Cut.LineOffset(fname, CutStartPtr[CutComboBox.SelectedIndex]), StringComparison.Ordinal);
 			contents = contents.Remove(At, ContentFromFile.Length).Insert(At, ContentsOfFileToWrite);
 			// The file is read and written as code page 1252, so characters outside that page are
 			// not kept.
