@@ -9,7 +9,7 @@ namespace tp4
         private System.ComponentModel.IContainer components = null;
         private ToolTip HeaderToolTip;
         private ComboBox AP_Select, CutListComboBox;
-        private Button QualButton2, CutButton3, SaveButton, FixButton, DisButton4, RefreshDGrid, CalcMaster;
+        private Button QualButton, CutFixButton, SaveButton, FixButton, DisButton, RefreshDGrid, CalcMaster;
         private DataGridView QualView, DGrid;
         private Label Header, HeaderValues, CutNameLabel;
         private PictureBox MainFig;
@@ -34,11 +34,11 @@ namespace tp4
             //Temporary Handle to remove comment lines temporarily.
             removeComments();
             this.AP_Select = new System.Windows.Forms.ComboBox();
-            this.QualButton2 = new System.Windows.Forms.Button();
-            this.CutButton3 = new System.Windows.Forms.Button();
+            this.QualButton = new System.Windows.Forms.Button();
+            this.CutFixButton = new System.Windows.Forms.Button();
             this.SaveButton = new System.Windows.Forms.Button();
             this.FixButton = new System.Windows.Forms.Button();
-            this.DisButton4 = new System.Windows.Forms.Button();
+            this.DisButton = new System.Windows.Forms.Button();
             this.QualView = new System.Windows.Forms.DataGridView();
             this.DGrid = new System.Windows.Forms.DataGridView();
             this.Header = new System.Windows.Forms.Label();
@@ -63,31 +63,31 @@ namespace tp4
             this.AP_Select.Size = new System.Drawing.Size(140, 24);
             this.AP_Select.TabIndex = 1;
             this.AP_Select.Text = "Select EID";
-            this.AP_Select.SelectedValueChanged += new System.EventHandler(this.Form5_FormChanged);
+            this.AP_Select.SelectedValueChanged += new System.EventHandler(this.AP_Select_SelectedValueChanged);
             // 
-            // QualButton2
+            // QualButton
             // 
-            this.QualButton2.Font = new System.Drawing.Font("Consolas", 10F);
-            this.QualButton2.Location = new System.Drawing.Point(290, 340);
-            this.QualButton2.Name = "QualButton2";
-            this.QualButton2.Size = new System.Drawing.Size(110, 33);
-            this.QualButton2.TabIndex = 2;
-            this.QualButton2.Text = "SHOW QUALITY";
-            this.QualButton2.UseVisualStyleBackColor = true;
-            this.QualButton2.Click += new System.EventHandler(this.QualButton2_Click);
-            this.QualButton2.CausesValidationChanged += new System.EventHandler(this.QualButton2_CausesValidationChanged);
+            this.QualButton.Font = new System.Drawing.Font("Consolas", 10F);
+            this.QualButton.Location = new System.Drawing.Point(290, 340);
+            this.QualButton.Name = "QualButton";
+            this.QualButton.Size = new System.Drawing.Size(110, 33);
+            this.QualButton.TabIndex = 2;
+            this.QualButton.Text = "SHOW QUALITY";
+            this.QualButton.UseVisualStyleBackColor = true;
+            this.QualButton.Click += new System.EventHandler(this.QualButton_Click);
+            this.QualButton.CausesValidationChanged += new System.EventHandler(this.QualButton_CausesValidationChanged);
             // 
-            // CutButton3
+            // CutFixButton
             // 
-            this.CutButton3.Font = new System.Drawing.Font("Consolas", 10F);
-            this.CutButton3.Location = new System.Drawing.Point(415, 340);
-            this.CutButton3.Name = "CutButton3";
-            this.CutButton3.Size = new System.Drawing.Size(110, 33);
-            this.CutButton3.TabIndex = 3;
-            this.CutButton3.Text = "CUT FIX";
-            this.CutButton3.UseVisualStyleBackColor = true;
-            this.CutButton3.Visible = false;
-            this.CutButton3.Click += new System.EventHandler(this.FunctionToBeHandled);
+            this.CutFixButton.Font = new System.Drawing.Font("Consolas", 10F);
+            this.CutFixButton.Location = new System.Drawing.Point(415, 340);
+            this.CutFixButton.Name = "CutFixButton";
+            this.CutFixButton.Size = new System.Drawing.Size(110, 33);
+            this.CutFixButton.TabIndex = 3;
+            this.CutFixButton.Text = "CUT FIX";
+            this.CutFixButton.UseVisualStyleBackColor = true;
+            this.CutFixButton.Visible = false;
+            this.CutFixButton.Click += new System.EventHandler(this.ToggleAllTicks_Click);
             // 
             // SaveButton
             // 
@@ -112,16 +112,16 @@ namespace tp4
             this.FixButton.Visible = false;
             this.FixButton.Click += new System.EventHandler(this.FixButton_Click);
             // 
-            // DisButton4
+            // DisButton
             // 
-            this.DisButton4.Font = new System.Drawing.Font("Consolas", 10F);
-            this.DisButton4.Location = new System.Drawing.Point(585, 340);
-            this.DisButton4.Name = "DisButton4";
-            this.DisButton4.Size = new System.Drawing.Size(110, 33);
-            this.DisButton4.TabIndex = 7;
-            this.DisButton4.Text = "DIS/ENABLE";
-            this.DisButton4.UseVisualStyleBackColor = true;
-            this.DisButton4.Click += new System.EventHandler(this.FunctionToBeHandled);
+            this.DisButton.Font = new System.Drawing.Font("Consolas", 10F);
+            this.DisButton.Location = new System.Drawing.Point(585, 340);
+            this.DisButton.Name = "DisButton";
+            this.DisButton.Size = new System.Drawing.Size(110, 33);
+            this.DisButton.TabIndex = 7;
+            this.DisButton.Text = "DIS/ENABLE";
+            this.DisButton.UseVisualStyleBackColor = true;
+            this.DisButton.Click += new System.EventHandler(this.ToggleAllTicks_Click);
             // 
             // QualView
             // 
@@ -215,9 +215,9 @@ namespace tp4
             this.MainFig.Size = new System.Drawing.Size(1133, 106);
             this.MainFig.TabIndex = 0;
             this.MainFig.TabStop = false;
-            this.MainFig.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form5_MouseMove);
+            this.MainFig.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseMove);
             // 
-            // Form5
+            // Form1
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -232,24 +232,24 @@ namespace tp4
             this.Controls.Add(this.Header);
             this.Controls.Add(this.DGrid);
             this.Controls.Add(this.QualView);
-            this.Controls.Add(this.DisButton4);
+            this.Controls.Add(this.DisButton);
             this.Controls.Add(this.FixButton);
             this.Controls.Add(this.SaveButton);
-            this.Controls.Add(this.CutButton3);
-            this.Controls.Add(this.QualButton2);
+            this.Controls.Add(this.CutFixButton);
+            this.Controls.Add(this.QualButton);
             this.Controls.Add(this.AP_Select);
             this.Controls.Add(this.MainFig);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
             this.MaximumSize = new System.Drawing.Size(1356, 663);
             this.MinimumSize = new System.Drawing.Size(1356, 633);
-            this.Name = "Form5";
+            this.Name = "Form1";
             this.RightToLeft = System.Windows.Forms.RightToLeft.No;
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "APSelector-TOOL by Calteto";
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form5_MouseMove);
-            this.Load += new System.EventHandler(this.Form5_Load);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form5_FormClosed);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.Form1_MouseMove);
+            this.Load += new System.EventHandler(this.Form1_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.QualView)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.DGrid)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.MainFig)).EndInit();

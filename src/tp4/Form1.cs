@@ -15,14 +15,13 @@ namespace tp4
 
         public void removeComments()
         {
-            int lineCount = 0;
             string line;
             string[] ts;
-            bool flagTs = false;
-            StreamReader sw = new StreamReader(Form5.FilePath, Encoding.GetEncoding(1252));
+            bool inCommentBlock = false;
+            StreamReader reader = new StreamReader(Form5.FilePath, Encoding.GetEncoding(1252));
             // This creates or overwrites Temporary.tmp in DirPath on every call.
-            StreamWriter sw1 = new StreamWriter(DirPath + "/Temporary.tmp", false, Encoding.GetEncoding(1252));
-            while ((line = sw.ReadLine()) != null)
+            StreamWriter writer = new StreamWriter(DirPath + "/Temporary.tmp", false, Encoding.GetEncoding(1252));
+            while ((line = reader.ReadLine()) != null)
             {
                 // Split() splits on whitespace, so an indented marker gives an empty first token.
                 // Only markers at column 0 that stand as a whole token are recognised, so "// x"
@@ -36,22 +35,21 @@ namespace tp4
                 {
                     // The opening and closing marker lines are dropped too, as is every line
                     // between them.
-                    flagTs = true;
+                    inCommentBlock = true;
                     continue;
                 }
                 else if(ts[0] == "*/")
                 {
-                    flagTs = false;
+                    inCommentBlock = false;
                     continue;
                 }
-                else if (flagTs == false)
+                else if (inCommentBlock == false)
                 {
-                    sw1.WriteLine(line);
-                    lineCount++;
+                    writer.WriteLine(line);
                 }
             }
-            sw.Close();
-            sw1.Close();
+            reader.Close();
+            writer.Close();
             // From here on the program reads and writes the stripped copy, not the file first
             // chosen.
             Form5.FilePath = DirPath + "/Temporary.tmp";          
@@ -66,7 +64,7 @@ namespace tp4
         }
 
         /* Function to handle events on Form Load */
-        private void Form5_Load(object sender, EventArgs e)
+        private void Form1_Load(object sender, EventArgs e)
         {
             handleHeader(); /* Handle the Header details on valid selection */
         }
@@ -74,7 +72,7 @@ namespace tp4
 
         /*      This function should display a tooltip for 
                 selected header portion from the above FIG    */
-        private void Form5_MouseMove(object sender, MouseEventArgs e)
+        private void Form1_MouseMove(object sender, MouseEventArgs e)
         {
           // An empty tip clears the tooltip when the pointer is outside the header band.
           string ttip="";
@@ -132,16 +130,16 @@ namespace tp4
            counts as one over the figure, and the label shows the same tip */
         private void Header_MouseMove(object sender, MouseEventArgs e)
         {
-            Form5_MouseMove(sender, new MouseEventArgs(e.Button, e.Clicks, e.X + Header.Left - MainFig.Left, e.Y + Header.Top - MainFig.Top, e.Delta));
+            Form1_MouseMove(sender, new MouseEventArgs(e.Button, e.Clicks, e.X + Header.Left - MainFig.Left, e.Y + Header.Top - MainFig.Top, e.Delta));
             HeaderToolTip.SetToolTip(Header, HeaderToolTip.GetToolTip(MainFig));
         }
 
-        private void Form5_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
         }
 
         // The chooser is hidden while the editor is open, so closing the editor ends the program.
-        private void Form5_FormClosed(object sender, FormClosedEventArgs e)
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
         {
             Application.Exit();
         }
@@ -224,7 +222,7 @@ namespace tp4
         }
 
         /* Select EID: shows its values and lists the appraiser's cuts that carry it */
-        private void Form5_FormChanged(object sender, EventArgs e)
+        private void AP_Select_SelectedValueChanged(object sender, EventArgs e)
         {
             if (AP_Select.SelectedIndex < 0)
                 return;
@@ -293,7 +291,7 @@ namespace tp4
         }
 
         //DIS/ENABLE and CUT FIX: toggle every row's tick
-        private void FunctionToBeHandled(object sender, EventArgs e)
+        private void ToggleAllTicks_Click(object sender, EventArgs e)
         {
             foreach (DataGridViewRow row in DGrid.Rows)
                 toggleTick(row);
@@ -303,7 +301,7 @@ namespace tp4
         {
         }
 
-        private void QualButton2_CausesValidationChanged(object sender, EventArgs e)
+        private void QualButton_CausesValidationChanged(object sender, EventArgs e)
         {
         }
 
@@ -315,7 +313,7 @@ namespace tp4
         }
 
         //SHOW QUALITY: the limits of every quality of the selected cut
-        private void QualButton2_Click(object sender, EventArgs e)
+        private void QualButton_Click(object sender, EventArgs e)
         {
             if (SelCut != null)
                 using (Form3 QualForm = new Form3(SelCut.Mass, SelCut.Quality, SelCut.Parameters, CutNameLabel.Text, SelCut.paraCount))

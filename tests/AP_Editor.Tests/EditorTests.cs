@@ -93,7 +93,7 @@ namespace AP_Editor.Tests
             Assert.Same(tick.TrueValue, tick.Value);
             Ui.Tick(editor, 0);
             Assert.Same(tick.FalseValue, tick.Value);
-            Ui.Click(editor, "DisButton4");
+            Ui.Click(editor, "DisButton");
             Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Same(tick.TrueValue, r.Cells[3].Value));
             Ui.Click(editor, "RefreshDGrid");
             Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.NotEqual(true, r.Cells[3].Value));
@@ -114,7 +114,7 @@ namespace AP_Editor.Tests
                 firstRow = all.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray();
                 Ui.Click(f, "OKButton");
             });
-            Ui.Click(editor, "QualButton2");
+            Ui.Click(editor, "QualButton");
             Assert.Equal(new[] { "", "Q2 [Lower]", "Q1 [Lower]", "Q1 [Upper]", "Q2 [Upper]" }, columns);
             Assert.Equal(new[] { "Carbon", "1", "2", "5", "6" }, firstRow);
             editor.Dispose();
@@ -252,7 +252,7 @@ namespace AP_Editor.Tests
             File.AppendAllLines(Path.Combine(Path.GetDirectoryName(file), "QUALITY.TXT"), numbers.Skip(3).Select(n => "Q" + (n + 1)));
             Form1 editor = Ui.OpenEditor(file);
             Ui.Select(editor, "Q1", "CutBig");
-            Ui.Click(editor, "DisButton4");
+            Ui.Click(editor, "DisButton");
             int rows = 0, columns = 0;
             Ui.When("Form2", f => { rows = Ui.Find<DataGridView>(f, "FxDGrid").RowCount; f.Close(); });
             Ui.Click(editor, "FixButton");
