@@ -43,8 +43,8 @@ namespace tp4
         {
             InitializeComponent();      // Standard Form Initialization
             
-            // Form5 points FilePath at Temporary.tmp while it is being built, so this form reads
-            // and rewrites that copy.
+            // The editor points Form5.FilePath at Temporary.tmp while it is being built, so this
+            // form reads and rewrites that copy.
             fname = Form5.FilePath;
             
             // These are the caller's arrays, not copies, and they replace the arrays the fields
@@ -118,16 +118,16 @@ namespace tp4
 
         /*      When the Fix Button is Clicked, the function initiates
             Saving all the chosen values into the Working File    */
-        public StringBuilder sb = new StringBuilder();
-        public StringBuilder sb2 = new StringBuilder();
+        public StringBuilder newBlock = new StringBuilder();
+        public StringBuilder oldBlock = new StringBuilder();
 
         private void FxCommit_Click(object sender, EventArgs e)
         {
             apFlag = true;
             _newStr = null;
             _oldStr = null;
-            sb.Clear();
-            sb2.Clear();
+            newBlock.Clear();
+            oldBlock.Clear();
 
             // If the name is absent, i ends at Length and the lookup below throws.
             for (i = 0; i < _allFixCuts.Length; i++)
@@ -142,36 +142,35 @@ namespace tp4
                 // Lines are collected up to and including the first one containing "[end]"; if
                 // there is none, First throws at the end of the file.
                 line = File.ReadLines(fname, Encoding.GetEncoding(1252)).Skip(lineNumber++).Take(1).First();
-                sb2.AppendLine(line);
+                oldBlock.AppendLine(line);
             }
             while (line.Contains("[end]") == false);
-            ;
             // AppendLine adds Environment.NewLine, as the working copy does at every line end.
-            _oldStr = sb2.ToString();
+            _oldStr = oldBlock.ToString();
 
-            sb.AppendLine("    [fixedcut]");
-            sb.Append("        Name: ");
-            sb.AppendLine(_SelCutName);
-            sb.Append("         Parameters: ");
+            newBlock.AppendLine("    [fixedcut]");
+            newBlock.Append("        Name: ");
+            newBlock.AppendLine(_SelCutName);
+            newBlock.Append("         Parameters: ");
             for (i = 0; i < FxDGridRowCount; i++)
-                sb.Append(SelPara[i] + " " + SelParaUnit[i] + " ");
-            sb.AppendLine();
-            sb.Append("        Start: [cutname]     ");
+                newBlock.Append(SelPara[i] + " " + SelParaUnit[i] + " ");
+            newBlock.AppendLine();
+            newBlock.Append("        Start: [cutname]     ");
             // Values are written in the same order as the names on the Parameters line.
             for (i = 0; i < FxDGridRowCount; i++)
-                sb.Append(SelMass[i] + " ");
-            sb.AppendLine();
-            sb.Append("    [end]");
-            sb.AppendLine();
+                newBlock.Append(SelMass[i] + " ");
+            newBlock.AppendLine();
+            newBlock.Append("    [end]");
+            newBlock.AppendLine();
 
-            _newStr = sb.ToString();
+            _newStr = newBlock.ToString();
             // Reading and writing both use code page 1252, so characters outside ASCII come back
             // unchanged.
             string text = File.ReadAllText(fname, Encoding.GetEncoding(1252));
             // Only the chosen cut's block is replaced, looked for from its first line on; an
             // identical block elsewhere, e.g. in another appraiser, is left alone.
             int at = text.IndexOf(_oldStr, Cut.LineOffset(fname, _fixcutStartPtr[Array.IndexOf(_allFixCuts, _SelCutName)]), StringComparison.Ordinal);
-            text = text.Remove(at, _oldStr.Length).Insert(at, Convert.ToString(_newStr));
+            text = text.Remove(at, _oldStr.Length).Insert(at, _newStr);
             File.WriteAllText(fname, text, Encoding.GetEncoding(1252));
             
             MessageBox.Show("Done !");
@@ -201,11 +200,9 @@ namespace tp4
            
             else
             {
-                var a = FxDGrid[e.ColumnIndex, e.RowIndex].Value;
-                object c = e.FormattedValue;
                 double d; /* value must be convertible to double */
 
-                if (!double.TryParse(c.ToString(), out d))
+                if (!double.TryParse(e.FormattedValue.ToString(), out d))
                 {
                     // Cancelling keeps the cursor in the cell until a valid number is entered.
                     e.Cancel = true;
