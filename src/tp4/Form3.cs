@@ -37,8 +37,6 @@ namespace tp4
             // One name column plus a Lower and an Upper column per grade, so 3 grades give 7
             // columns.
             AllDGrid.ColumnCount = 2 * quality_count + 1;
-            // Column 0, the name column, exists even when no grade is present.
-            _ = AllDGrid.Columns[0];
             
             /* No. of quality header only */
             AllDGrid.Columns[0].ReadOnly = true;
