@@ -101,7 +101,7 @@ namespace tp4 {
 		private ComboBox QualCB;
 		private DataGridView NewCutDGrid;
 		private Button QualAddBtn;
-		private Label QulityLabel;
+		private Label QualityLabel;
 		private Label FetchLabel;
 		private ComboBox CutComboBox;
 		private Button GoBtn;
@@ -127,7 +127,7 @@ namespace tp4 {
 			this.QualCB = new System.Windows.Forms.ComboBox();
 			this.NewCutDGrid = new System.Windows.Forms.DataGridView();
 			this.QualAddBtn = new System.Windows.Forms.Button();
-			this.QulityLabel = new System.Windows.Forms.Label();
+			this.QualityLabel = new System.Windows.Forms.Label();
 			this.FetchLabel = new System.Windows.Forms.Label();
 			this.CutComboBox = new System.Windows.Forms.ComboBox();
 			this.GoBtn = new System.Windows.Forms.Button();
@@ -194,15 +194,15 @@ namespace tp4 {
 			this.QualAddBtn.UseVisualStyleBackColor = true;
 			this.QualAddBtn.Click += new System.EventHandler(this.QualAddBtn_Click);
 			// 
-			// QulityLabel
+			// QualityLabel
 			// 
-			this.QulityLabel.Font = new System.Drawing.Font("Consolas", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.QulityLabel.Location = new System.Drawing.Point(16, 110);
-			this.QulityLabel.Name = "QulityLabel";
-			this.QulityLabel.Size = new System.Drawing.Size(114, 22);
-			this.QulityLabel.TabIndex = 5;
-			this.QulityLabel.Text = "Quality";
-			this.QulityLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+			this.QualityLabel.Font = new System.Drawing.Font("Consolas", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.QualityLabel.Location = new System.Drawing.Point(16, 110);
+			this.QualityLabel.Name = "QualityLabel";
+			this.QualityLabel.Size = new System.Drawing.Size(114, 22);
+			this.QualityLabel.TabIndex = 5;
+			this.QualityLabel.Text = "Quality";
+			this.QualityLabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
 			// 
 			// FetchLabel
 			// 
@@ -318,7 +318,7 @@ namespace tp4 {
 			this.Controls.Add(this.GoBtn);
 			this.Controls.Add(this.CutComboBox);
 			this.Controls.Add(this.FetchLabel);
-			this.Controls.Add(this.QulityLabel);
+			this.Controls.Add(this.QualityLabel);
 			this.Controls.Add(this.QualAddBtn);
 			this.Controls.Add(this.NewCutDGrid);
 			this.Controls.Add(this.QualCB);
@@ -473,7 +473,7 @@ namespace tp4 {
 			foreach(DataGridViewCell cell in newRow.Cells) {
 				cell.Value = null;
 			}
-			newRow.Cells[2].Value = ParaTB.Text.ToString();
+			newRow.Cells[2].Value = ParaTB.Text;
 			NewCutDGrid.Rows.Add(newRow);
 			// Go sets paraUnitCount to the fetched cut's parameter count, so the unit lands at the
 			// new row's index.
@@ -569,7 +569,7 @@ namespace tp4 {
 				// An Optimize entry is copied only when both of its named parameters are among the
 				// selected rows. OP_count and OP are static and must be filled before Create Cut
 				// is pressed.
-				if(ParaAdded.Contains(OP[i, 1].ToString()) && ParaAdded.Contains(OP[i, 2].ToString())) {
+				if(ParaAdded.Contains(OP[i, 1]) && ParaAdded.Contains(OP[i, 2])) {
 					NewCut.Append("                    ");
 					NewCut.Append(OP[i, 0]);
 					NewCut.Append(" ");
@@ -645,19 +645,19 @@ namespace tp4 {
 			// the same order as CutStartPtr. SelectedIndex is -1 when no cut has been picked.
 			int Index = CutStartPtr[CutComboBox.SelectedIndex];
 			StringBuilder Selectedcut = new StringBuilder();
-			string temp00;
+			string line;
 			do {
 
 				// Reads the file again from the start for each line, skipping Index lines and
 				// taking one. The loop stops on the first line that contains "[end]". If no such
 				// line follows, First throws once the file runs out.
-				temp00 = File.ReadLines(fname, Encoding.GetEncoding(1252))
+				line = File.ReadLines(fname, Encoding.GetEncoding(1252))
 					  .Skip(Index)
 					  .Take(1)
 					  .First();
-				Selectedcut.AppendLine(temp00);
+				Selectedcut.AppendLine(line);
 				Index++;
-			} while(!temp00.Contains("[end]"));
+			} while(!line.Contains("[end]"));
 			NewCut.AppendLine();
 			string ContentsOfFileToWrite = NewCut.ToString();
 			string ContentFromFile = Selectedcut.ToString();
