@@ -56,10 +56,8 @@ namespace tp4
             FilePath = FileDialog.FileName;
 
             //Add the Appraisers present in the file in the ComboBox
-            string concatString, tempString;
+            string tempString;
             int lineCount = 0;
-            concatString = System.IO.File.ReadAllText(FilePath, Encoding.GetEncoding(1252));
-            string[] lineArray = concatString.Split(new string[] { "\n" }, StringSplitOptions.None);
             FilePtr = 0;
             ApCount = 0;
 
@@ -183,15 +181,14 @@ namespace tp4
                 }
 
                 // Leaves the retry loop once a file passes the format check.
-                break;//Priority Statement
+                break;
             }
             //End of MessageBox; While loop
 
 
             }
-            // The text is decoded as code page 1252 here and in the reader below, so titles with
+            // The text is decoded as code page 1252 above and in the reader below, so titles with
             // non-ASCII characters match between both reads.
-            string[] lineArray = concatString.Split(new string[] { "\n" }, StringSplitOptions.None);
             FilePtr = 0;
             ApCount = 0;
 
@@ -307,13 +304,13 @@ namespace tp4
         {
             // The help PDF is expected next to the executable and opens with the system's default
             // handler.
-            string Path = Application.StartupPath;
-            Path += System.IO.Path.DirectorySeparatorChar + "Appraise Editor Utility.pdf";
+            string HelpPath = Application.StartupPath;
+            HelpPath += Path.DirectorySeparatorChar + "Appraise Editor Utility.pdf";
             // Mono starts a document only if it is executable, so on Linux the desktop opens it.
             if (Environment.OSVersion.Platform == PlatformID.Unix)
-                System.Diagnostics.Process.Start("xdg-open", "\"" + Path + "\"");
+                System.Diagnostics.Process.Start("xdg-open", "\"" + HelpPath + "\"");
             else
-                System.Diagnostics.Process.Start(Path);
+                System.Diagnostics.Process.Start(HelpPath);
         }
     }//End of class Form5
 }//End of namespace
