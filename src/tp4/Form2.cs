@@ -136,6 +136,7 @@ namespace tp4
 
             // This is the zero-based line index where this cut's block starts in the file.
             int lineNumber = _fixcutStartPtr[i];
+            int blockStart = lineNumber;
             string line;
             do
             {
@@ -169,7 +170,7 @@ namespace tp4
             string text = File.ReadAllText(fname, Encoding.GetEncoding(1252));
             // Only the chosen cut's block is replaced, looked for from its first line on; an
             // identical block elsewhere, e.g. in another appraiser, is left alone.
-            int at = text.IndexOf(_oldStr, Cut.LineOffset(fname, _fixcutStartPtr[Array.IndexOf(_allFixCuts, _SelCutName)]), StringComparison.Ordinal);
+            int at = text.IndexOf(_oldStr, Cut.LineOffset(fname, blockStart), StringComparison.Ordinal);
             text = text.Remove(at, _oldStr.Length).Insert(at, _newStr);
             File.WriteAllText(fname, text, Encoding.GetEncoding(1252));
             
